@@ -136,7 +136,7 @@ namespace Sys
         */
         [System.Runtime.InteropServices.DllImport("ACTS4500_32.DLL", EntryPoint = "ACTS4500_DeviceList")]
         public static extern System.Boolean ACTS4500_DeviceList(
-          [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray)] 
+          [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray)] 
                 ACTS4500_DEV_INFO[] devInfo,
           System.Byte nArraySize, ref System.Byte pDeviceNum);
 
