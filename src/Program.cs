@@ -42,7 +42,7 @@ namespace Sys
                 AIParam.CHParam[i].bIEPEEn = 0;//不使能IEPE供电
                 AIParam.CHParam[i].nReserved0 = 0;//保留，填0
                 AIParam.CHParam[i].nReserved1 = 0;//保留，填0
-                AIParam.CHParam[i].nReserved1 = 0;//保留，填0
+                AIParam.CHParam[i].nReserved2 = 0;//保留，填0
             }
 
 
