@@ -91,7 +91,7 @@ namespace Sys
                         break;
                     }
                     //读取数据
-                    if (!ACTS4500.ACTS4500_AI_ReadAnalog(m_hDev, fDataBuff, 1024, ref nSampsPerChanRead, nTimeout, 0))
+                    if (!ACTS4500.ACTS4500_AI_ReadAnalog(m_hDev, fDataBuff, 1024, ref nSampsPerChanRead, nTimeout, ACTS4500.ACTS4500_FILLMODE_GroupByScanNumber))
                     {
                         Console.WriteLine("读取数据失败");
                         _getch();
@@ -101,7 +101,7 @@ namespace Sys
                         //显示采集数据
                         for (UInt32 j = 0; j < 64; j++)
                         {
-                            for (int i = 0; i < 8; i++)
+                            for (int i = 0; i < ACTS4500.ACTS4500_AI_MAX_CHANNELS; i++)
                             {
                                 Console.WriteLine("[AI{0}]={1}(V)   ",i, fDataBuff[i+j*AIParam.nSampChanCount].ToString("0.0000"));
                             }
