@@ -15,15 +15,15 @@ namespace Sys
         static void Main(string[] args)
         {
             AIParam.CHParam = new ACTS4500.ACTS4500_AI_CH_PARAM[ACTS4500.ACTS4500_AI_MAX_CHANNELS];
-            IntPtr m_hDev;
+            IntPtr hDevice;
             double[] fDataBuff = new double[32768];//存放采集数据的buffer
             UInt32 nSampsPerChanRead = 0;//获取到的数据个数
-            double nTimeout = 10.0;//采样超时时间
+            double fTimeout = 10.0;//采样超时时间
 
             //打开设备,nSerialNumber为高16bit对应的硬件Y号
-            m_hDev = ACTS4500.ACTS4500_DeviceOpen(0);
+            hDevice = ACTS4500.ACTS4500_DeviceOpen(0);
             //判断创建设备是否成功
-            if (m_hDev == IntPtr.Zero)
+            if (hDevice == IntPtr.Zero)
             {
                 Console.WriteLine("创建设备失败！");
                 _getch();
@@ -67,7 +67,7 @@ namespace Sys
             AIParam.PauseTrig.nTriggerSens = 1;
 
             // 配置参数并判断是否成功
-            if (!ACTS4500.ACTS4500_AI_InitTask(m_hDev, ref AIParam))
+            if (!ACTS4500.ACTS4500_AI_InitTask(hDevice, ref AIParam))
             {
                 Console.WriteLine("初始化失败");
                 _getch();
@@ -77,21 +77,21 @@ namespace Sys
                 //循环执行采集
                 while (!Convert.ToBoolean(_kbhit()))
                 {
-                    if (!ACTS4500.ACTS4500_AI_StartTask(m_hDev))//启动任务
+                    if (!ACTS4500.ACTS4500_AI_StartTask(hDevice))//启动任务
                     {
                         Console.WriteLine("开始任务失败");
                         _getch();
                         break;
                     }
                     //ACTS4500_AI_SendSoftTrig如果设置的是硬件触发(无论什么采集模式)，软件是无法触发的
-                    if (!ACTS4500.ACTS4500_AI_SendSoftTrig(m_hDev))//发送软件触发
+                    if (!ACTS4500.ACTS4500_AI_SendSoftTrig(hDevice))//发送软件触发
                     {
                         Console.WriteLine("发送软件触发");
                         _getch();
                         break;
                     }
                     //读取数据
-                    if (!ACTS4500.ACTS4500_AI_ReadAnalog(m_hDev, fDataBuff, 1024, ref nSampsPerChanRead, nTimeout, ACTS4500.ACTS4500_FILLMODE_GroupByScanNumber))
+                    if (!ACTS4500.ACTS4500_AI_ReadAnalog(hDevice, fDataBuff, 1024, ref nSampsPerChanRead, fTimeout, ACTS4500.ACTS4500_FILLMODE_GroupByScanNumber))
                     {
                         Console.WriteLine("读取数据失败");
                         _getch();
@@ -110,19 +110,19 @@ namespace Sys
                         if(Convert.ToBoolean(_kbhit()))
                             break;
                     }
-                    if (!ACTS4500.ACTS4500_AI_StopTask(m_hDev))//停止任务
+                    if (!ACTS4500.ACTS4500_AI_StopTask(hDevice))//停止任务
                     {
                         Console.WriteLine("停止采集任务失败");
                         _getch();
                     }
                 }
             }
-            if (!ACTS4500.ACTS4500_AI_ReleaseTask(m_hDev))//释放任务资源
+            if (!ACTS4500.ACTS4500_AI_ReleaseTask(hDevice))//释放任务资源
             {
                 Console.WriteLine("释放采集任务失败");
                 _getch();
             }
-            ACTS4500.ACTS4500_DeviceClose(m_hDev);//关闭设备
+            ACTS4500.ACTS4500_DeviceClose(hDevice);//关闭设备
         }
     }
 }
